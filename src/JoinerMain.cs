@@ -734,9 +734,9 @@ namespace TwiChaDash
             {
                 if (twichClient == client)
                 {
-                    twitchConnected = false;
                     twichClient = null;
-                    SetStatus("Twitch: 切断されました");
+                    if (twitchConnected) SetStatus("Twitch: 切断されました");
+                    twitchConnected = false;
                 }
             };
             SetStatus("Twitch: " + server + ":" + port + " に接続しています", false);
@@ -851,8 +851,11 @@ namespace TwiChaDash
         public void ReceiveMessage(string site, string id, string name, string text)
         {
             var item = new ItemList { Site = site, ID = id, Name = name, Original = text };
-            ThreadPool.QueueUserWorkItem(_ => ProcessMessage(item));
+            lock (RoomQueue) msgTask = msgTask.ContinueWith(t => ProcessMessage(item));
         }
+
+        //受信順に1つずつ処理する
+        private System.Threading.Tasks.Task msgTask = System.Threading.Tasks.Task.FromResult(0);
 
         //フィルター → ルームリスト → 翻訳 → カスタムアプリ → 表示 → 読み上げ → コメジェネ・ログ
         private void ProcessMessage(ItemList item)
@@ -861,12 +864,10 @@ namespace TwiChaDash
             {
                 var s = Properties.Settings.Default;
                 bool ignored = IsIgnoredUser(item);
+                if (!ignored) cls_Function.TranslateChat(item, RoomValue(item, "Language"));
+                //ルームリストは検出した言語とともに (UIスレッドのタイマーで)
                 RoomQueue.Enqueue(item);
-                if (!ignored)
-                {
-                    cls_Function.TranslateChat(item, RoomValue(item, "Language"));
-                    RunCustomApp(item);
-                }
+                if (!ignored) RunCustomApp(item);
                 AddChatItem(item);
                 if (s.SendBoyomichan && !IsHidden(item) && !IsListed(s.IgnoredUserName, item))
                     cls_Function.SpeakItem(item, RoomValue(item, "Nickname1"));

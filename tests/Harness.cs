@@ -110,7 +110,10 @@ namespace TwiChaDash.Tests
         public static JoinerMain Open(Action<Properties.Settings> settings = null, bool reset = true)
         {
             var s = Properties.Settings.Default;
-            if (reset) s.Reset();
+            //既定値へ (Mono の Reset の後の代入は失敗するため1つずつ)
+            foreach (System.Configuration.SettingsProperty p in reset ? s.Properties : new System.Configuration.SettingsPropertyCollection())
+                if (p.Attributes[typeof(System.Configuration.UserScopedSettingAttribute)] != null)
+                    s[p.Name] = p.DefaultValue is string d && p.PropertyType != typeof(string) ? System.ComponentModel.TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString(d) : p.DefaultValue;
             s["GoogleTransUrl"] = "http://127.0.0.1:18090/language/translate/v2";
             s["MSTransUrl"] = s["AWSTransUrl"] = s["ChangeAPIInst_Watson"] = "http://127.0.0.1:18090";
             s["DeepLTransUrl"] = "http://127.0.0.1:18090/v2";

@@ -651,8 +651,8 @@ namespace TwiChaDash
         private void JoinerMain_Resize(object sender, EventArgs e)
         {
             if (ChatLog.Rows.Count == 0) return;
-            ChatLog.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCellsExceptHeaders);
-            if (ChatAutoScroll.Checked) ChatLog.FirstDisplayedScrollingRowIndex = ChatLog.Rows.Count - 1;
+            foreach (DataGridViewRow r in ChatLog.Rows) FitRow(r);
+            if (ChatAutoScroll.Checked) ScrollToLast();
         }
 
         //配信サイトの選択: そのサイトの設定タブを表示
@@ -934,7 +934,24 @@ namespace TwiChaDash
         {
             int i = ChatLog.Rows.Add(RowText(item));
             ChatLog.Rows[i].Tag = item;
-            if (ChatAutoScroll.Checked && ChatLog.DisplayedRowCount(false) > 0) ChatLog.FirstDisplayedScrollingRowIndex = i;
+            FitRow(ChatLog.Rows[i]);
+            if (ChatAutoScroll.Checked) ScrollToLast();
+        }
+
+        //折り返した文字の高さに合わせる
+        private void FitRow(DataGridViewRow r)
+        {
+            var size = new System.Drawing.Size(Math.Max(ChatLog.Columns[0].Width - 4, 10), 0);
+            r.Height = Math.Max(ChatLog.RowTemplate.Height, TextRenderer.MeasureText((string)r.Cells[0].Value, ChatLog.Font, size, TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix).Height + 6);
+        }
+
+        //最後の行が下端に見えるようにスクロール
+        private void ScrollToLast()
+        {
+            int i = ChatLog.Rows.Count - 1, h = ChatLog.ClientSize.Height;
+            while (i > 0 && (h -= ChatLog.Rows[i].Height) >= ChatLog.Rows[i - 1].Height) i--;
+            if (i >= 0) ChatLog.FirstDisplayedScrollingRowIndex = i;
+            ChatLog.CurrentCell = ChatLog.Rows[ChatLog.Rows.Count - 1].Cells[0];
         }
 
         //表示行数を最大行数までにする

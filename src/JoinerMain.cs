@@ -782,16 +782,26 @@ namespace TwiChaDash
             OpenUrl("https://twitchapps.com/tmi/");
         }
 
-        //ブラウザでURLを開く
-        private void OpenUrl(string url)
+        //ブラウザでURLを開く (Mono の Process.Start(url) は開けないので xdg-open で)
+        private bool OpenUrl(string url)
         {
             try
             {
                 System.Diagnostics.Process.Start(url);
+                return true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                SetStatus("ブラウザを開けません: " + ex.Message);
+                try
+                {
+                    System.Diagnostics.Process.Start("xdg-open", url);
+                    return true;
+                }
+                catch (Exception ex)
+                {
+                    SetStatus("ブラウザを開けません: " + ex.Message);
+                    return false;
+                }
             }
         }
 
@@ -1552,7 +1562,7 @@ namespace TwiChaDash
                         Scopes = new[] { YouTubeService.Scope.YoutubeForceSsl },
                         DataStore = new FileDataStore(Path.Combine(Data_Path, "YoutubeToken"), true),
                     });
-                    var cred = new Google.Apis.Auth.OAuth2.AuthorizationCodeInstalledApp(flow, new Google.Apis.Auth.OAuth2.LocalServerCodeReceiver()).AuthorizeAsync("user", CancellationToken.None).Result;
+                    var cred = new Google.Apis.Auth.OAuth2.AuthorizationCodeInstalledApp(flow, new CodeReceiver(this)).AuthorizeAsync("user", CancellationToken.None).Result;
                     youtubeCredential = cred;
                     if (youtubeService != null)
                         youtubeService = new YouTubeService(new BaseClientService.Initializer { ApiKey = s.ChangeAPIKey_GoogleYoutube, ApplicationName = "TwiChaDash", BaseUri = s.YouTubeApiUrl, HttpClientInitializer = cred });
@@ -1563,6 +1573,14 @@ namespace TwiChaDash
                     SetStatus("YouTube: ログインできません: " + (ex.InnerException ?? ex).Message);
                 }
             });
+        }
+
+        //ログインページは OpenUrl で開く
+        private class CodeReceiver : Google.Apis.Auth.OAuth2.LocalServerCodeReceiver
+        {
+            private readonly JoinerMain form;
+            public CodeReceiver(JoinerMain form) { this.form = form; }
+            protected override bool OpenBrowser(string url) => form.OpenUrl(url);
         }
 
         //認証とトークンのURLを設定から

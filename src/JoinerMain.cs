@@ -1812,7 +1812,6 @@ namespace TwiChaDash
 
         //コメントジェネレーターへ書く発言 (最後の100件)
         private List<ItemList> comGenList = new List<ItemList>();
-        private bool comGenChanged = false;
 
         private void AddCommentGen(ItemList item)
         {
@@ -1825,7 +1824,6 @@ namespace TwiChaDash
                     CommentOffset += comGenList.Count - 100;
                     comGenList.RemoveRange(0, comGenList.Count - 100);
                 }
-                comGenChanged = true;
             }
         }
 
@@ -1836,8 +1834,6 @@ namespace TwiChaDash
             var log = new System.Xml.Linq.XElement("log");
             lock (comGenList)
             {
-                if (!comGenChanged) return;
-                comGenChanged = false;
                 for (int i = 0; i < comGenList.Count; i++)
                 {
                     var it = comGenList[i];
@@ -1877,9 +1873,7 @@ namespace TwiChaDash
 
         private void CommentGenLang_TextChanged(object sender, EventArgs e)
         {
-            if (!isLoaded) return;
-            SaveSettings();
-            lock (comGenList) comGenChanged = true;
+            if (isLoaded) SaveSettings();
         }
 
         //コメントログ: CommentLogDir/yyyyMMdd_{LogNameTag}.txt に1行ずつ

@@ -2180,14 +2180,15 @@ namespace TwiChaDash
                 try
                 {
                     dataTable1.Clear();
-                    dataTable1.ReadXml(room);
+                    using (var st = File.OpenRead(room)) dataSet1.ReadXml(st);
                 }
                 finally
                 {
                     DBLock.ExitWriteLock();
                 }
                 dataTable4.Clear();
-                if (File.Exists(user)) dataTable4.ReadXml(user);
+                if (File.Exists(user))
+                    using (var st = File.OpenRead(user)) dataSet2.ReadXml(st);
                 memoUid = null;
                 UserMemoText.Text = "";
                 UpdateCalcChart();

@@ -185,7 +185,7 @@ namespace TwiChaDash.Tests
                     string l;
                     while ((l = r.ReadLine()) != null) lock (Lines) Lines.Add(l);
                 }
-                catch (IOException) { }
+                catch (Exception) { }
             }) { IsBackground = true }.Start();
             Send("PASS oauth:standin", "NICK " + nick, "USER " + nick + " 0 * :" + nick, "JOIN #" + channel);
             Assert.True(H.Wait(() => Has(" 366 ")), "viewer did not join");

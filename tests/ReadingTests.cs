@@ -70,7 +70,7 @@ namespace TwiChaDash.Tests
             f.ReceiveMessage("Twitch", "dan", "dan", "one");
             f.ReceiveMessage("Twitch", "dan", "dan", "two");
             Assert.True(H.Wait(() => H.Rows(f).Length == 4));
-            Assert.Single(H.Log(f).Split('\n').Where(l => l.Contains("棒読みちゃんに送れません")));
+            Assert.Single(H.Log(f).Split('\n'), l => l.Contains("棒読みちゃんに送れません"));
             H.Close(f);
         }
 

@@ -877,7 +877,7 @@ namespace TwiChaDash
                 if (!ignored) cls_Function.TranslateChat(item, RoomValue(item, "Language"));
                 //ルームリストは検出した言語とともに (UIスレッドのタイマーで)
                 RoomQueue.Enqueue(item);
-                if (!ignored) RunCustomApp(item);
+                if (!ignored) CallPython(item.Name, item.Original, item.Translated, item.Lang);
                 AddChatItem(item);
                 if (s.SendBoyomichan && !IsHidden(item) && !IsListed(s.IgnoredUserName, item))
                     cls_Function.SpeakItem(item, RoomValue(item, "Nickname1"));
@@ -2277,11 +2277,6 @@ namespace TwiChaDash
         }
 
         //main(form, name, text, translation, lang) の戻り値を投稿 (デバッグ中はログへ)
-        private void RunCustomApp(ItemList it)
-        {
-            CallPython(it.Name, it.Original, it.Translated, it.Lang);
-        }
-
         private void CallPython(string name, string text, string translation, string lang)
         {
             dynamic f = PythonFunction;

@@ -25,6 +25,9 @@ namespace TwiChaDash.Tests
         {
             var f = Login();
             Assert.True(H.Wait(() => JoinerMain.twitchConnected && H.Status(f).Contains("#teststream")));
+            //接続したら点滅しない
+            System.Threading.Thread.Sleep(1200);
+            Assert.Equal(System.Drawing.SystemColors.Control, H.Run(() => H.F<Button>(f, "IRCLogin").BackColor));
             using (var v1 = new Viewer("alice", "teststream"))
             using (var v2 = new Viewer("bob", "teststream"))
             {
@@ -92,9 +95,15 @@ namespace TwiChaDash.Tests
         }
 
         [Fact]
-        public void Escape_twice_clears_and_a_pasted_url_becomes_the_channel()
+        public void Input_boxes_escape_mentions_view_only_mode_and_pasted_urls()
         {
             var f = H.Open();
+            f.ReceiveMessage("Twitch", "alice", "Alice", "hi");
+            Assert.True(H.Wait(() => H.Rows(f).Length == 1));
+            H.Call(f, "ChatLog_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal("@Alice ", H.Run(() => H.F<TextBox>(f, "InputText1").Text));
+            H.Set(f, "mnu_ViewOnlyMode", true);
+            Assert.False(H.Run(() => H.F<Panel>(f, "OriginalTextPanel").Visible || H.F<Panel>(f, "TransTextPanel").Visible));
             H.Set(f, "InputText1", "abc");
             var esc = new KeyEventArgs(Keys.Escape);
             H.Call(f, "InputText1_KeyUp", null, esc);

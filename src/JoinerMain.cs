@@ -546,6 +546,18 @@ namespace TwiChaDash
                         break;
                 }
             }
+            ApplyColors();
+            if (s.ChatLog_Font != null) ChatLog.Font = s.ChatLog_Font;
+            if (s.ChatData_Font != null) ChatData.Font = s.ChatData_Font;
+            if (s.InputText1_Font != null) InputText1.Font = s.InputText1_Font;
+            if (s.InputText2_Font != null) InputText2.Font = s.InputText2_Font;
+            if (s.UserMemoText_Font != null) UserMemoText.Font = s.UserMemoText_Font;
+        }
+
+        //チャットログと入力欄の色
+        private void ApplyColors()
+        {
+            var s = Properties.Settings.Default;
             ChatLog.DefaultCellStyle.BackColor = s.BackColor_odd;
             ChatLog.AlternatingRowsDefaultCellStyle.BackColor = s.BackColor_even;
             ChatLog.DefaultCellStyle.ForeColor = s.ForeColor;
@@ -555,11 +567,6 @@ namespace TwiChaDash
             InputText2.BackColor = s.InputText2_BackColor;
             UserMemoText.ForeColor = s.UserMemoText_ForeColor;
             UserMemoText.BackColor = s.UserMemoText_BackColor;
-            if (s.ChatLog_Font != null) ChatLog.Font = s.ChatLog_Font;
-            if (s.ChatData_Font != null) ChatData.Font = s.ChatData_Font;
-            if (s.InputText1_Font != null) InputText1.Font = s.InputText1_Font;
-            if (s.InputText2_Font != null) InputText2.Font = s.InputText2_Font;
-            if (s.UserMemoText_Font != null) UserMemoText.Font = s.UserMemoText_Font;
         }
 
         /// <summary>
@@ -1081,7 +1088,7 @@ namespace TwiChaDash
             colorDialog1.Color = (System.Drawing.Color)Properties.Settings.Default[key];
             if (colorDialog1.ShowDialog(this) != DialogResult.OK) return;
             Properties.Settings.Default[key] = colorDialog1.Color;
-            LoadSettings();
+            ApplyColors();
             ChatLog.Invalidate();
         }
 

@@ -6,10 +6,11 @@ dotnet build src/TwiChaDash.csproj -nologo -v q
 out=src/bin/Debug/net48
 export PATH="$PWD/stubs:$PATH"
 if [ "$1" = "--standins" ]; then
-  pgrep -x ngircd >/dev/null || ngircd -f "$PWD/stubs/ngircd.conf"
-  for s in translate_server youtube_server bouyomi_server; do
-    pgrep -f "stubs/$s.py" >/dev/null || python3 "stubs/$s.py" > "/tmp/$s.log" 2>&1 &
-  done
+  open() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
+  open 6667 || ngircd -f "$PWD/stubs/ngircd.conf"
+  open 8090 || python3 stubs/translate_server.py > /tmp/translate_server.log 2>&1 &
+  open 8091 || python3 stubs/youtube_server.py > /tmp/youtube_server.log 2>&1 &
+  open 50001 || python3 stubs/bouyomi_server.py > /tmp/bouyomi_server.log 2>&1 &
   sed -i -e 's|https://translation.googleapis.com|http://127.0.0.1:8090|' \
     -e 's|https://api.cognitive.microsofttranslator.com|http://127.0.0.1:8090|' \
     -e 's|https://api-free.deepl.com/v2|http://127.0.0.1:8090/v2|' \

@@ -969,6 +969,7 @@ namespace TwiChaDash
             while (i > 0 && (h -= ChatLog.Rows[i].Height) >= ChatLog.Rows[i - 1].Height) i--;
             if (i >= 0) ChatLog.FirstDisplayedScrollingRowIndex = i;
             ChatLog.CurrentCell = ChatLog.Rows[ChatLog.Rows.Count - 1].Cells[0];
+            ChatLog.ClearSelection();
         }
 
         //表示行数を最大行数までにする
@@ -1074,7 +1075,7 @@ namespace TwiChaDash
                 h = TextRenderer.MeasureText(e.Graphics, org, e.CellStyle.Font, new System.Drawing.Size(r.Width, 0), flags).Height;
             }
             if (trans != "")
-                TextRenderer.DrawText(e.Graphics, trans, e.CellStyle.Font, new System.Drawing.Rectangle(r.X, r.Y + h, r.Width, Math.Max(r.Height - h, 0)), s.TransColor, flags);
+                TextRenderer.DrawText(e.Graphics, trans, e.CellStyle.Font, new System.Drawing.Rectangle(r.X, r.Y + h, r.Width, Math.Max(r.Height - h, 0)), sel ? e.CellStyle.SelectionForeColor : s.TransColor, flags);
             using (var pen = new System.Drawing.Pen(s.DivideLine))
                 e.Graphics.DrawLine(pen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right, e.CellBounds.Bottom - 1);
             e.Handled = true;
@@ -1983,7 +1984,7 @@ namespace TwiChaDash
                     row["Message"] = it.Original;
                     if (s.AutoCalc)
                     {
-                        if (!s.AutoCalcExp) row["calc"] = it.Original;
+                        if (!s.AutoCalcExp || s.AutoCalcExpText == "") row["calc"] = it.Original;
                         else
                         {
                             var m = System.Text.RegularExpressions.Regex.Match(it.Original, s.AutoCalcExpText);

@@ -262,7 +262,9 @@ namespace TwiChaDash
                 }
                 list.Clear();
                 foreach (var c in codes) list.Add((string)c);
-                form.AddLog(EngineNames[engine] + ": 言語リスト " + list.Count + "件");
+                string msg = EngineNames[engine] + ": 言語リスト " + list.Count + "件";
+                if (showError) form.SetStatus(msg);
+                else form.AddLog(msg);
             }
             catch (Exception ex)
             {

@@ -547,26 +547,31 @@ namespace TwiChaDash
                 }
             }
             ApplyColors();
-            if (s.ChatLog_Font != null) ChatLog.Font = s.ChatLog_Font;
-            if (s.ChatData_Font != null) ChatData.Font = s.ChatData_Font;
-            if (s.InputText1_Font != null) InputText1.Font = s.InputText1_Font;
-            if (s.InputText2_Font != null) InputText2.Font = s.InputText2_Font;
-            if (s.UserMemoText_Font != null) UserMemoText.Font = s.UserMemoText_Font;
+            foreach (var c in new Control[] { ChatLog, ChatData, InputText1, InputText2, UserMemoText })
+            {
+                string font = (string)s[c.Name + "_Font"];
+                if (font != "") c.Font = (System.Drawing.Font)new System.Drawing.FontConverter().ConvertFromInvariantString(font);
+            }
         }
 
-        //チャットログと入力欄の色
+        private static System.Drawing.Color SettingColor(string key) => System.Drawing.ColorTranslator.FromHtml((string)Properties.Settings.Default[key]);
+
+        //チャットログ (奇数・偶数行、文字、翻訳文、区切り線) と入力欄の色
+        private System.Drawing.Color transColor;
+
         private void ApplyColors()
         {
-            var s = Properties.Settings.Default;
-            ChatLog.DefaultCellStyle.BackColor = s.BackColor_odd;
-            ChatLog.AlternatingRowsDefaultCellStyle.BackColor = s.BackColor_even;
-            ChatLog.DefaultCellStyle.ForeColor = s.ForeColor;
-            InputText1.ForeColor = s.InputText1_ForeColor;
-            InputText1.BackColor = s.InputText1_BackColor;
-            InputText2.ForeColor = s.InputText2_ForeColor;
-            InputText2.BackColor = s.InputText2_BackColor;
-            UserMemoText.ForeColor = s.UserMemoText_ForeColor;
-            UserMemoText.BackColor = s.UserMemoText_BackColor;
+            ChatLog.DefaultCellStyle.BackColor = SettingColor("BackColor_odd");
+            ChatLog.AlternatingRowsDefaultCellStyle.BackColor = SettingColor("BackColor_even");
+            ChatLog.DefaultCellStyle.ForeColor = SettingColor("ForeColor");
+            ChatLog.GridColor = SettingColor("DivideLine");
+            transColor = SettingColor("TransColor");
+            foreach (var c in new Control[] { InputText1, InputText2, UserMemoText })
+            {
+                c.ForeColor = SettingColor(c.Name + "_ForeColor");
+                c.BackColor = SettingColor(c.Name + "_BackColor");
+            }
+            ChatLog.Invalidate();
         }
 
         /// <summary>
@@ -1058,9 +1063,8 @@ namespace TwiChaDash
         private void ChatLog_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             if (e.RowIndex < 0) return;
-            var s = Properties.Settings.Default;
             bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
-            using (var back = new System.Drawing.SolidBrush(sel ? e.CellStyle.SelectionBackColor : e.RowIndex % 2 == 0 ? s.BackColor_odd : s.BackColor_even))
+            using (var back = new System.Drawing.SolidBrush(sel ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
                 e.Graphics.FillRectangle(back, e.CellBounds);
             string text = e.FormattedValue as string ?? "";
             int nl = DisplayedOriginalText.Checked ? text.IndexOf('\n') : 0;
@@ -1071,12 +1075,12 @@ namespace TwiChaDash
             int h = 0;
             if (org != "")
             {
-                TextRenderer.DrawText(e.Graphics, org, e.CellStyle.Font, r, sel ? e.CellStyle.SelectionForeColor : s.ForeColor, flags);
+                TextRenderer.DrawText(e.Graphics, org, e.CellStyle.Font, r, sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, flags);
                 h = TextRenderer.MeasureText(e.Graphics, org, e.CellStyle.Font, new System.Drawing.Size(r.Width, 0), flags).Height;
             }
             if (trans != "")
-                TextRenderer.DrawText(e.Graphics, trans, e.CellStyle.Font, new System.Drawing.Rectangle(r.X, r.Y + h, r.Width, Math.Max(r.Height - h, 0)), sel ? e.CellStyle.SelectionForeColor : s.TransColor, flags);
-            using (var pen = new System.Drawing.Pen(s.DivideLine))
+                TextRenderer.DrawText(e.Graphics, trans, e.CellStyle.Font, new System.Drawing.Rectangle(r.X, r.Y + h, r.Width, Math.Max(r.Height - h, 0)), sel ? e.CellStyle.SelectionForeColor : transColor, flags);
+            using (var pen = new System.Drawing.Pen(ChatLog.GridColor))
                 e.Graphics.DrawLine(pen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right, e.CellBounds.Bottom - 1);
             e.Handled = true;
         }
@@ -1086,11 +1090,10 @@ namespace TwiChaDash
         {
             string key = sender == mnu_BackColor_odd ? "BackColor_odd" : sender == mnu_BackColor_even ? "BackColor_even"
                 : sender == mnu_ForeColor ? "ForeColor" : sender == mnu_TransColor ? "TransColor" : "DivideLine";
-            colorDialog1.Color = (System.Drawing.Color)Properties.Settings.Default[key];
+            colorDialog1.Color = SettingColor(key);
             if (colorDialog1.ShowDialog(this) != DialogResult.OK) return;
-            Properties.Settings.Default[key] = colorDialog1.Color;
+            Properties.Settings.Default[key] = System.Drawing.ColorTranslator.ToHtml(colorDialog1.Color);
             ApplyColors();
-            ChatLog.Invalidate();
         }
 
         //メニューを開いたコントロールのフォントを選ぶ
@@ -1102,7 +1105,7 @@ namespace TwiChaDash
             fontDialog1.Font = c.Font;
             if (fontDialog1.ShowDialog(this) != DialogResult.OK) return;
             c.Font = fontDialog1.Font;
-            Properties.Settings.Default[c.Name + "_Font"] = fontDialog1.Font;
+            Properties.Settings.Default[c.Name + "_Font"] = new System.Drawing.FontConverter().ConvertToInvariantString(fontDialog1.Font);
             JoinerMain_Resize(null, null);
         }
 
@@ -1116,7 +1119,7 @@ namespace TwiChaDash
             if (colorDialog1.ShowDialog(this) != DialogResult.OK) return;
             if (fore) c.ForeColor = colorDialog1.Color;
             else c.BackColor = colorDialog1.Color;
-            Properties.Settings.Default[c.Name + (fore ? "_ForeColor" : "_BackColor")] = colorDialog1.Color;
+            Properties.Settings.Default[c.Name + (fore ? "_ForeColor" : "_BackColor")] = System.Drawing.ColorTranslator.ToHtml(colorDialog1.Color);
         }
 
         private ItemList RowItem(int row) => row >= 0 && row < ChatLog.Rows.Count ? ChatLog.Rows[row].Tag as ItemList : null;

@@ -26,7 +26,8 @@ namespace TwiChaDash.Tests
         [Fact]
         public void Settings_survive_closing_and_opening_again()
         {
-            var f = H.Open();
+            //色とフォントはダイアログで選んだものとして
+            var f = H.Open(s => { s.TransColor = "Red"; s.ChatLog_Font = "DejaVu Sans, 14pt"; });
             H.Set(f, "twitchServer", " 127.0.0.1 ");
             H.Set(f, "MaxViewLine", 50);
             H.Set(f, "IgnoreShow_TagList", "Kappa");
@@ -38,6 +39,8 @@ namespace TwiChaDash.Tests
             Assert.Equal(50, H.Run(() => (int)H.F<NumericUpDown>(f, "MaxViewLine").Value));
             Assert.Equal("Kappa", H.Run(() => H.F<TextBox>(f, "IgnoreShow_TagList").Text));
             Assert.Equal(1, H.Run(() => H.F<ComboBox>(f, "selectPlatform").SelectedIndex));
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), H.F<System.Drawing.Color>(f, "transColor").ToArgb());
+            Assert.Equal(14, H.Run(() => H.F<DataGridView>(f, "ChatLog").Font.Size));
             H.Close(f);
         }
     }

@@ -93,23 +93,23 @@ namespace TwiChaDash.Properties
         [UserScopedSetting, DefaultSettingValue("ja")] public string LangList1 { get { return (string)this["LangList1"]; } set { this["LangList1"] = value; } }
         [UserScopedSetting, DefaultSettingValue("en")] public string LangList2 { get { return (string)this["LangList2"]; } set { this["LangList2"] = value; } }
         [UserScopedSetting, DefaultSettingValue("")] public string selectPlatformMulti { get { return (string)this["selectPlatformMulti"]; } set { this["selectPlatformMulti"] = value; } }
-        //表示の色とフォント
-        [UserScopedSetting, DefaultSettingValue("White")] public System.Drawing.Color BackColor_odd { get { return (System.Drawing.Color)this["BackColor_odd"]; } set { this["BackColor_odd"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("WhiteSmoke")] public System.Drawing.Color BackColor_even { get { return (System.Drawing.Color)this["BackColor_even"]; } set { this["BackColor_even"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Black")] public System.Drawing.Color ForeColor { get { return (System.Drawing.Color)this["ForeColor"]; } set { this["ForeColor"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Blue")] public System.Drawing.Color TransColor { get { return (System.Drawing.Color)this["TransColor"]; } set { this["TransColor"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Silver")] public System.Drawing.Color DivideLine { get { return (System.Drawing.Color)this["DivideLine"]; } set { this["DivideLine"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("WindowText")] public System.Drawing.Color InputText1_ForeColor { get { return (System.Drawing.Color)this["InputText1_ForeColor"]; } set { this["InputText1_ForeColor"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Window")] public System.Drawing.Color InputText1_BackColor { get { return (System.Drawing.Color)this["InputText1_BackColor"]; } set { this["InputText1_BackColor"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("WindowText")] public System.Drawing.Color InputText2_ForeColor { get { return (System.Drawing.Color)this["InputText2_ForeColor"]; } set { this["InputText2_ForeColor"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Window")] public System.Drawing.Color InputText2_BackColor { get { return (System.Drawing.Color)this["InputText2_BackColor"]; } set { this["InputText2_BackColor"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("WindowText")] public System.Drawing.Color UserMemoText_ForeColor { get { return (System.Drawing.Color)this["UserMemoText_ForeColor"]; } set { this["UserMemoText_ForeColor"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("Window")] public System.Drawing.Color UserMemoText_BackColor { get { return (System.Drawing.Color)this["UserMemoText_BackColor"]; } set { this["UserMemoText_BackColor"] = value; } }
-        [UserScopedSetting] public System.Drawing.Font ChatLog_Font { get { return (System.Drawing.Font)this["ChatLog_Font"]; } set { this["ChatLog_Font"] = value; } }
-        [UserScopedSetting] public System.Drawing.Font ChatData_Font { get { return (System.Drawing.Font)this["ChatData_Font"]; } set { this["ChatData_Font"] = value; } }
-        [UserScopedSetting] public System.Drawing.Font InputText1_Font { get { return (System.Drawing.Font)this["InputText1_Font"]; } set { this["InputText1_Font"] = value; } }
-        [UserScopedSetting] public System.Drawing.Font InputText2_Font { get { return (System.Drawing.Font)this["InputText2_Font"]; } set { this["InputText2_Font"] = value; } }
-        [UserScopedSetting] public System.Drawing.Font UserMemoText_Font { get { return (System.Drawing.Font)this["UserMemoText_Font"]; } set { this["UserMemoText_Font"] = value; } }
+        //表示の色 (名前か #RRGGBB) とフォント (FontConverter の文字列)
+        [UserScopedSetting, DefaultSettingValue("White")] public string BackColor_odd { get { return (string)this["BackColor_odd"]; } set { this["BackColor_odd"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("WhiteSmoke")] public string BackColor_even { get { return (string)this["BackColor_even"]; } set { this["BackColor_even"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("Black")] public string ForeColor { get { return (string)this["ForeColor"]; } set { this["ForeColor"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("Blue")] public string TransColor { get { return (string)this["TransColor"]; } set { this["TransColor"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("Silver")] public string DivideLine { get { return (string)this["DivideLine"]; } set { this["DivideLine"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("WindowText")] public string InputText1_ForeColor { get { return (string)this["InputText1_ForeColor"]; } set { this["InputText1_ForeColor"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("Window")] public string InputText1_BackColor { get { return (string)this["InputText1_BackColor"]; } set { this["InputText1_BackColor"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("WindowText")] public string InputText2_ForeColor { get { return (string)this["InputText2_ForeColor"]; } set { this["InputText2_ForeColor"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("Window")] public string InputText2_BackColor { get { return (string)this["InputText2_BackColor"]; } set { this["InputText2_BackColor"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("WindowText")] public string UserMemoText_ForeColor { get { return (string)this["UserMemoText_ForeColor"]; } set { this["UserMemoText_ForeColor"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("Window")] public string UserMemoText_BackColor { get { return (string)this["UserMemoText_BackColor"]; } set { this["UserMemoText_BackColor"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("")] public string ChatLog_Font { get { return (string)this["ChatLog_Font"]; } set { this["ChatLog_Font"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("")] public string ChatData_Font { get { return (string)this["ChatData_Font"]; } set { this["ChatData_Font"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("")] public string InputText1_Font { get { return (string)this["InputText1_Font"]; } set { this["InputText1_Font"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("")] public string InputText2_Font { get { return (string)this["InputText2_Font"]; } set { this["InputText2_Font"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("")] public string UserMemoText_Font { get { return (string)this["UserMemoText_Font"]; } set { this["UserMemoText_Font"] = value; } }
         //接続先 (TwiChaDash.exe.config で変えられます。AWS の URL は AWS_REGION に合わせて書き換えます)
         [ApplicationScopedSetting, DefaultSettingValue("https://translation.googleapis.com/language/translate/v2")] public string GoogleTransUrl { get { return (string)this["GoogleTransUrl"]; } set { this["GoogleTransUrl"] = value; } }
         [ApplicationScopedSetting, DefaultSettingValue("https://api.cognitive.microsofttranslator.com")] public string MSTransUrl { get { return (string)this["MSTransUrl"]; } set { this["MSTransUrl"] = value; } }

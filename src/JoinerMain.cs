@@ -1896,8 +1896,7 @@ namespace TwiChaDash
             string file = Path.Combine(s.CommentLogDir, it.Time.ToString("yyyyMMdd") + "_" + tag + ".txt");
             try
             {
-                lock (comGenList)
-                    File.AppendAllText(file, string.Join("\t", it.Time.ToString("HH:mm:ss"), it.Site, it.Name, it.Original, it.Translated).Replace("\r", " ").Replace("\n", " ") + "\r\n");
+                File.AppendAllText(file, string.Join("\t", it.Time.ToString("HH:mm:ss"), it.Site, it.Name, it.Original, it.Translated).Replace("\r", " ").Replace("\n", " ") + "\r\n");
             }
             catch (Exception ex)
             {

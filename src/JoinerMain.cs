@@ -1449,18 +1449,25 @@ namespace TwiChaDash
                 return;
             }
             if (ytCancel != null) return;
-            youtubeService = new YouTubeService(new BaseClientService.Initializer
-            {
-                ApiKey = ChangeAPIKey_GoogleYoutube.Text,
-                ApplicationName = "TwiChaDash",
-                BaseUri = Properties.Settings.Default.YouTubeApiUrl,
-                HttpClientInitializer = youtubeCredential,
-            });
+            youtubeService = NewYoutubeService();
             var cts = new CancellationTokenSource();
             ytCancel = cts;
             var t = new Thread(() => YoutubePolling(id, mode, me, cts));
             t.IsBackground = true;
             t.Start();
+        }
+
+        //APIキーとログイン (あれば) で
+        private YouTubeService NewYoutubeService()
+        {
+            var s = Properties.Settings.Default;
+            return new YouTubeService(new BaseClientService.Initializer
+            {
+                ApiKey = s.ChangeAPIKey_GoogleYoutube,
+                ApplicationName = "TwiChaDash",
+                BaseUri = s.YouTubeApiUrl,
+                HttpClientInitializer = youtubeCredential,
+            });
         }
 
         //ライブチャットを取得し続ける
@@ -1575,8 +1582,7 @@ namespace TwiChaDash
                     });
                     var cred = new Google.Apis.Auth.OAuth2.AuthorizationCodeInstalledApp(flow, new CodeReceiver(this)).AuthorizeAsync("user", CancellationToken.None).Result;
                     youtubeCredential = cred;
-                    if (youtubeService != null)
-                        youtubeService = new YouTubeService(new BaseClientService.Initializer { ApiKey = s.ChangeAPIKey_GoogleYoutube, ApplicationName = "TwiChaDash", BaseUri = s.YouTubeApiUrl, HttpClientInitializer = cred });
+                    if (youtubeService != null) youtubeService = NewYoutubeService();
                     SetStatus("YouTube: ログインしました");
                 }
                 catch (Exception ex)

@@ -14,7 +14,5 @@ namespace TwiChaDash
         public string Lang { get; set; } = "";
         public string Original { get; set; } = "";
         public string Translated { get; set; } = "";
-        //フィルターで隠す発言
-        public bool Hidden { get; set; } = false;
     }
 }

@@ -554,7 +554,12 @@ namespace TwiChaDash
             }
         }
 
-        private static System.Drawing.Color SettingColor(string key) => System.Drawing.ColorTranslator.FromHtml((string)Properties.Settings.Default[key]);
+        //Mono は既定値のままの設定を空で保存するので、空なら既定値
+        private static System.Drawing.Color SettingColor(string key)
+        {
+            string v = ((string)Properties.Settings.Default[key]).Trim();
+            return System.Drawing.ColorTranslator.FromHtml(v != "" ? v : (string)Properties.Settings.Default.Properties[key].DefaultValue);
+        }
 
         //チャットログ (奇数・偶数行、文字、翻訳文、区切り線) と入力欄の色
         private System.Drawing.Color transColor;
@@ -826,8 +831,11 @@ namespace TwiChaDash
             if (t.StartsWith("http") && Uri.TryCreate(t, UriKind.Absolute, out Uri u))
             {
                 string id = HttpUtility.ParseQueryString(u.Query)["v"] ?? u.Segments[u.Segments.Length - 1].Trim('/');
-                box.Text = id;
-                return;
+                if (id != "")
+                {
+                    box.Text = id;
+                    return;
+                }
             }
             SaveSettings();
         }
@@ -1059,7 +1067,7 @@ namespace TwiChaDash
             ChatLog.Rows.Clear();
         }
 
-        //背景 (奇数・偶数行)、原文は文字色、翻訳文は翻訳色、下に区切り線
+        //背景 (奇数・偶数行)、原文は文字色、翻訳文は翻訳色、下に区切り線。フォントは ChatLog.Font (Mono では CellStyle.Font が古いまま)
         private void ChatLog_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             if (e.RowIndex < 0) return;
@@ -1075,11 +1083,11 @@ namespace TwiChaDash
             int h = 0;
             if (org != "")
             {
-                TextRenderer.DrawText(e.Graphics, org, e.CellStyle.Font, r, sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, flags);
-                h = TextRenderer.MeasureText(e.Graphics, org, e.CellStyle.Font, new System.Drawing.Size(r.Width, 0), flags).Height;
+                TextRenderer.DrawText(e.Graphics, org, ChatLog.Font, r, sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, flags);
+                h = TextRenderer.MeasureText(e.Graphics, org, ChatLog.Font, new System.Drawing.Size(r.Width, 0), flags).Height;
             }
             if (trans != "")
-                TextRenderer.DrawText(e.Graphics, trans, e.CellStyle.Font, new System.Drawing.Rectangle(r.X, r.Y + h, r.Width, Math.Max(r.Height - h, 0)), sel ? e.CellStyle.SelectionForeColor : transColor, flags);
+                TextRenderer.DrawText(e.Graphics, trans, ChatLog.Font, new System.Drawing.Rectangle(r.X, r.Y + h, r.Width, Math.Max(r.Height - h, 0)), sel ? e.CellStyle.SelectionForeColor : transColor, flags);
             using (var pen = new System.Drawing.Pen(ChatLog.GridColor))
                 e.Graphics.DrawLine(pen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right, e.CellBounds.Bottom - 1);
             e.Handled = true;
@@ -1100,7 +1108,7 @@ namespace TwiChaDash
         private void SelectFont_Click(object sender, EventArgs e)
         {
             var menu = (ContextMenuStrip)((ToolStripItem)sender).Owner;
-            Control c = menu == ListMenu ? ChatLog : menu == ListItem ? (Control)ChatData : menu.SourceControl;
+            Control c = menu == ListMenu ? ChatLog : menu == ListItem ? (Control)ChatData : (Control)menu.Tag;
             if (c == null) return;
             fontDialog1.Font = c.Font;
             if (fontDialog1.ShowDialog(this) != DialogResult.OK) return;
@@ -1112,7 +1120,7 @@ namespace TwiChaDash
         //入力欄の文字色・背景色
         private void mnu_ForeColor_Text_Click(object sender, EventArgs e)
         {
-            Control c = InputFrameMenu.SourceControl;
+            Control c = (Control)InputFrameMenu.Tag;
             if (c == null) return;
             bool fore = sender == mnu_ForeColor_Text;
             colorDialog1.Color = fore ? c.ForeColor : c.BackColor;
@@ -1149,7 +1157,8 @@ namespace TwiChaDash
             if (it == null) return;
             InputText1.Text = "@" + it.Name + " " + InputText1.Text;
             InputText1.Focus();
-            InputText1.SelectionStart = InputText1.Text.Length;
+            //Enter の SelectAll (BeginInvoke) の後でカーソルを末尾へ
+            BeginInvoke((Action)(() => InputText1.Select(InputText1.TextLength, 0)));
         }
 
         private void ChatLog_KeyDown(object sender, KeyEventArgs e)
@@ -1264,10 +1273,12 @@ namespace TwiChaDash
             isESC_pushed1 = isESC_pushed2 = false;
         }
 
-        //右クリックで入力欄メニュー
+        //右クリックで入力欄メニュー (開いた欄は Tag に。Mono の Show(Control, Point) は SourceControl を入れない)
         private void InputText1_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right) InputFrameMenu.Show((Control)sender, e.Location);
+            if (e.Button != MouseButtons.Right) return;
+            InputFrameMenu.Tag = sender;
+            InputFrameMenu.Show((Control)sender, e.Location);
         }
 
         private void InputText2_MouseDown(object sender, MouseEventArgs e)

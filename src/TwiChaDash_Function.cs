@@ -295,7 +295,8 @@ namespace TwiChaDash
         //@名前 をあだ名に、辞書の語を読みに置き換える
         public string ReadingText(string text)
         {
-            if (S.ReplaceMention) text = Regex.Replace(text, @"@(\w+)", m => form.Nickname1ByName(m.Groups[1].Value));
+            //名前は ASCII の英数字と _ (続く日本語は名前に含めない)
+            if (S.ReplaceMention) text = Regex.Replace(text, @"@([A-Za-z0-9_]+)", m => form.Nickname1ByName(m.Groups[1].Value));
             foreach (var line in form.CustomDic.ToArray())
             {
                 var kv = line.Split('\t');

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -26,8 +27,13 @@ namespace TwiChaDash.Tests
         [Fact]
         public void Settings_survive_closing_and_opening_again()
         {
-            //色とフォントはダイアログで選んだものとして
-            var f = H.Open(s => { s.TransColor = "Red"; s.ChatLog_Font = "DejaVu Sans, 14pt"; });
+            //新しいユーザー (保存ファイルなし、何も代入していない設定) から。色とフォントはダイアログで選んだものとして
+            //Mono の保存先: ~/.local/share/<会社>/<exe>_<証拠>_<ハッシュ>/user.config
+            string exe = Path.GetFileName(System.Reflection.Assembly.GetEntryAssembly().Location);
+            foreach (var d in Directory.GetDirectories(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), exe + "_*", SearchOption.AllDirectories))
+                Directory.Delete(d, true);
+            Properties.Settings.Default.Reload();
+            var f = H.Open(s => { s.TransColor = "Red"; s.ChatLog_Font = "DejaVu Sans, 14pt"; }, reset: false);
             H.Set(f, "twitchServer", " 127.0.0.1 ");
             H.Set(f, "MaxViewLine", 50);
             H.Set(f, "IgnoreShow_TagList", "Kappa");

@@ -64,8 +64,8 @@ namespace TwiChaDash.Tests
             Assert.True(H.Wait(() => H.F<System.Data.DataTable>(f, "dataTable1").Rows.Count == 1));
             H.Run(() => H.F<System.Data.DataTable>(f, "dataTable1").Rows[0]["Nickname1"] = "キャロル");
             int from = Heard(0).Length;
-            f.ReceiveMessage("Twitch", "dan", "dan", "@carol @erin hello");
-            Assert.True(H.Wait(() => Heard(from).Contains("1 キャロル erin hello")));
+            f.ReceiveMessage("Twitch", "dan", "dan", "@carol @erin hello @carolありがとう");
+            Assert.True(H.Wait(() => Heard(from).Contains("1 キャロル erin hello キャロルありがとう")));
             H.Set(f, "BouyomiPort", 9);
             f.ReceiveMessage("Twitch", "dan", "dan", "one");
             f.ReceiveMessage("Twitch", "dan", "dan", "two");

@@ -101,7 +101,10 @@ namespace TwiChaDash.Tests
             f.ReceiveMessage("Twitch", "alice", "Alice", "hi");
             Assert.True(H.Wait(() => H.Rows(f).Length == 1));
             H.Call(f, "ChatLog_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
-            Assert.Equal("@Alice ", H.Run(() => H.F<TextBox>(f, "InputText1").Text));
+            //カーソルは @Alice の後 (全選択ではなく)
+            Assert.True(H.Wait(() => H.F<TextBox>(f, "InputText1").SelectionStart == 7));
+            H.Run(() => H.F<TextBox>(f, "InputText1").SelectedText = "hi");
+            Assert.Equal("@Alice hi", H.Run(() => H.F<TextBox>(f, "InputText1").Text));
             H.Set(f, "mnu_ViewOnlyMode", true);
             Assert.False(H.Run(() => H.F<Panel>(f, "OriginalTextPanel").Visible || H.F<Panel>(f, "TransTextPanel").Visible));
             H.Set(f, "InputText1", "abc");
@@ -110,6 +113,8 @@ namespace TwiChaDash.Tests
             Assert.Equal("abc", H.Run(() => H.F<TextBox>(f, "InputText1").Text));
             H.Call(f, "InputText1_KeyUp", null, esc);
             Assert.Equal("", H.Run(() => H.F<TextBox>(f, "InputText1").Text));
+            foreach (char c in "https://www.twitch.tv/chanA") H.Run(() => H.F<TextBox>(f, "twitchJoinCh").AppendText(c.ToString()));
+            Assert.Equal("chanA", H.Run(() => H.F<TextBox>(f, "twitchJoinCh").Text));
             H.Set(f, "twitchJoinCh", "https://www.twitch.tv/somestreamer");
             H.Set(f, "youtubeJoinCh", "https://www.youtube.com/watch?v=abc123");
             Assert.Equal("somestreamer", Properties.Settings.Default.twitchJoinCh);

@@ -17,12 +17,6 @@ namespace IrcDotNet
         public string Password { get; set; }
     }
 
-    public class IrcErrorEventArgs : EventArgs
-    {
-        public IrcErrorEventArgs(Exception error) { Error = error; }
-        public Exception Error { get; }
-    }
-
     public class IrcRawMessageEventArgs : EventArgs
     {
         public IrcRawMessageEventArgs(IrcMessage message, string raw) { Message = message; RawContent = raw; }
@@ -94,8 +88,7 @@ namespace IrcDotNet
         public bool IsConnected { get; private set; }
         public bool IsRegistered { get; private set; }
 
-        public event EventHandler<EventArgs> Connected, Registered, Disconnected;
-        public event EventHandler<IrcErrorEventArgs> ConnectFailed, Error;
+        public event EventHandler<EventArgs> Registered, Disconnected;
         public event EventHandler<IrcRawMessageEventArgs> RawMessageReceived;
 
         public void Connect(string hostName, int port, bool useSsl, IrcUserRegistrationInfo info)
@@ -112,16 +105,14 @@ namespace IrcDotNet
                     stream = ssl;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 tcp?.Close();
-                ConnectFailed?.Invoke(this, new IrcErrorEventArgs(ex));
                 throw;
             }
             IsConnected = true;
             disconnectedRaised = 0;
             new Thread(ReadLoop) { IsBackground = true, Name = "IrcReader" }.Start();
-            Connected?.Invoke(this, EventArgs.Empty);
             if (!string.IsNullOrEmpty(info.Password)) SendRawMessage("PASS " + info.Password);
             SendRawMessage("NICK " + info.NickName);
             SendRawMessage("USER " + (info.UserName ?? info.NickName) + " 0 * :" + (info.RealName ?? info.NickName));
@@ -140,7 +131,7 @@ namespace IrcDotNet
                     if (msg.Command == "PING")
                         SendRawMessage("PONG :" + (msg.Parameters.Count > 0 ? msg.Parameters[0] : ""));
                     try { RawMessageReceived?.Invoke(this, new IrcRawMessageEventArgs(msg, line)); }
-                    catch (Exception ex) { Error?.Invoke(this, new IrcErrorEventArgs(ex)); }
+                    catch (Exception) { }
                     if (msg.Command == "001" && !IsRegistered)
                     {
                         IsRegistered = true;
@@ -148,9 +139,8 @@ namespace IrcDotNet
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (IsConnected) Error?.Invoke(this, new IrcErrorEventArgs(ex));
             }
             Close();
         }

@@ -834,6 +834,7 @@ namespace TwiChaDash
                 if (id != "")
                 {
                     box.Text = id;
+                    box.SelectionStart = id.Length;
                     return;
                 }
             }

@@ -113,7 +113,7 @@ namespace TwiChaDash.Tests
             Assert.Equal("abc", H.Run(() => H.F<TextBox>(f, "InputText1").Text));
             H.Call(f, "InputText1_KeyUp", null, esc);
             Assert.Equal("", H.Run(() => H.F<TextBox>(f, "InputText1").Text));
-            foreach (char c in "https://www.twitch.tv/chanA") H.Run(() => H.F<TextBox>(f, "twitchJoinCh").AppendText(c.ToString()));
+            foreach (char c in "https://www.twitch.tv/chanA") H.Run(() => H.F<TextBox>(f, "twitchJoinCh").SelectedText = c.ToString());
             Assert.Equal("chanA", H.Run(() => H.F<TextBox>(f, "twitchJoinCh").Text));
             H.Set(f, "twitchJoinCh", "https://www.twitch.tv/somestreamer");
             H.Set(f, "youtubeJoinCh", "https://www.youtube.com/watch?v=abc123");

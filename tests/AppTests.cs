@@ -47,6 +47,38 @@ namespace TwiChaDash.Tests
             Assert.Equal(1, H.Run(() => H.F<ComboBox>(f, "selectPlatform").SelectedIndex));
             Assert.Equal(System.Drawing.Color.Red.ToArgb(), H.F<System.Drawing.Color>(f, "transColor").ToArgb());
             Assert.Equal(14, H.Run(() => H.F<DataGridView>(f, "ChatLog").Font.Size));
+            //行もそのフォントで描く (文字のある高さ)
+            f.ReceiveMessage("Twitch", "alice", "alice", "HHHH");
+            Assert.True(H.Wait(() => H.Rows(f).Length == 1));
+            int ink = H.Run(() =>
+            {
+                var g = H.F<DataGridView>(f, "ChatLog");
+                var c = g.GetCellDisplayRectangle(0, 0, false);
+                using (var bmp = new System.Drawing.Bitmap(g.Width, g.Height))
+                {
+                    g.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, g.Width, g.Height));
+                    return Enumerable.Range(c.Top, c.Height).Count(y => Enumerable.Range(c.Left + 2, c.Width - 6).Any(x => bmp.GetPixel(x, y) != bmp.GetPixel(c.Right - 3, y)));
+                }
+            });
+            Assert.InRange(ink, 14, 40);
+            H.Close(f);
+        }
+
+        [Fact]
+        public void Input_box_menu_sets_the_colour_of_the_box_it_was_opened_on()
+        {
+            var f = H.Open();
+            var box = H.F<TextBox>(f, "InputText2");
+            H.Run(() => box.ForeColor = System.Drawing.Color.Red);
+            H.Call(f, "InputText2_MouseDown", box, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+            //開いた色ダイアログを OK で閉じる
+            new System.Threading.Thread(() =>
+            {
+                if (H.Wait(() => Application.OpenForms.Cast<Form>().Any(x => x.Modal)))
+                    H.Run(() => Application.OpenForms.Cast<Form>().First(x => x.Modal).DialogResult = DialogResult.OK);
+            }).Start();
+            H.Call(f, "mnu_ForeColor_Text_Click", H.F<ToolStripMenuItem>(f, "mnu_ForeColor_Text"), System.EventArgs.Empty);
+            Assert.Equal("Red", Properties.Settings.Default.InputText2_ForeColor);
             H.Close(f);
         }
     }

@@ -7,7 +7,9 @@ out=src/bin/Debug/net48
 export PATH="$PWD/stubs:$PATH"
 if [ "$1" = "--standins" ]; then
   open() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
-  open 6667 || ngircd -f "$PWD/stubs/ngircd.conf"
+  bash stubs/standin_tls.sh
+  export XDG_CONFIG_HOME=/tmp/twichadash-standin/config  # Mono がスタンドインの証明書を信頼する
+  open 6697 || ngircd -f "$PWD/stubs/ngircd.conf"
   open 8090 || python3 stubs/translate_server.py > /tmp/translate_server.log 2>&1 &
   open 8091 || python3 stubs/youtube_server.py > /tmp/youtube_server.log 2>&1 &
   open 50001 || python3 stubs/bouyomi_server.py > /tmp/bouyomi_server.log 2>&1 &

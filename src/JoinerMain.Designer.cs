@@ -919,7 +919,7 @@ namespace TwiChaDash
             this.twitchPort.Name = "twitchPort";
             this.toolTip1.SetToolTip(this.twitchPort, resources.GetString("twitchPort.ToolTip"));
             this.twitchPort.Value = new decimal(new int[] {
-            6667,
+            6697,
             0,
             0,
             0});
@@ -3018,7 +3018,7 @@ namespace TwiChaDash
             // 
             // openFileDialogPy
             // 
-            this.openFileDialogPy.DefaultExt = "ydic";
+            this.openFileDialogPy.DefaultExt = "py";
             this.openFileDialogPy.FileName = "noname.py";
             resources.ApplyResources(this.openFileDialogPy, "openFileDialogPy");
             // 

@@ -752,6 +752,7 @@ namespace TwiChaDash
                 if (twichClient == client)
                 {
                     twichClient = null;
+                    client.Dispose();
                     if (twitchConnected) SetStatus("Twitch: 切断されました");
                     twitchConnected = false;
                 }
@@ -761,11 +762,12 @@ namespace TwiChaDash
             {
                 try
                 {
-                    client.Connect(server, port, false, new IrcDotNet.IrcUserRegistrationInfo { NickName = user, UserName = user, RealName = user, Password = pass });
+                    client.Connect(server, port, true, new IrcDotNet.IrcUserRegistrationInfo { NickName = user, UserName = user, RealName = user, Password = pass });
                 }
                 catch (Exception ex)
                 {
                     if (twichClient == client) twichClient = null;
+                    client.Dispose();
                     SetStatus("Twitch: 接続できません: " + ex.Message);
                 }
             });
@@ -1525,11 +1527,9 @@ namespace TwiChaDash
             }
             finally
             {
-                if (ytCancel == cts)
-                {
-                    ytCancel = null;
-                    YoutubeConnected = false;
-                }
+                //切断済み (ytCancel == null) なら、取得中に立てた接続状態も戻す
+                if (ytCancel == cts) ytCancel = null;
+                if (ytCancel == null) YoutubeConnected = false;
             }
         }
 
@@ -1664,7 +1664,7 @@ namespace TwiChaDash
                     AddLog("MCV: 読めないデータを飛ばしました: " + ex.Message);
                 }
             };
-            if (!srv.Setup(port) || !srv.Start())
+            if (!srv.Setup("127.0.0.1", port) || !srv.Start())
             {
                 SetStatus("MCV: ポート " + port + " を開けません");
                 return;
@@ -1727,7 +1727,7 @@ namespace TwiChaDash
                     InputText1.Text = text;
                     if (TransTextAfterRecog.Checked) GoTranslation_Click(null, null);
                 });
-                if (!srv.Setup((int)WebSocketPort.Value) || !srv.Start())
+                if (!srv.Setup("127.0.0.1", (int)WebSocketPort.Value) || !srv.Start())
                 {
                     SetStatus("音声入力: ポート " + WebSocketPort.Value + " を開けません");
                     return;

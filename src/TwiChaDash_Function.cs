@@ -360,9 +360,9 @@ namespace TwiChaDash
 
         public void ServeFile(object sender, HttpServer.RequestEventArgs e)
         {
-            string root = Path.GetFullPath(form.HttpDocRoot_Path);
+            string root = Path.GetFullPath(form.HttpDocRoot_Path).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string path = Path.GetFullPath(Path.Combine(root, HttpUtility.UrlDecode(e.Request.Uri.AbsolutePath).TrimStart('/')));
-            if (!path.StartsWith(root + Path.DirectorySeparatorChar) || !File.Exists(path))
+            if (!path.StartsWith(root) || !File.Exists(path))
             {
                 e.Response.Status = System.Net.HttpStatusCode.NotFound;
                 e.Response.ContentType = "text/plain";

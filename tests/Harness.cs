@@ -21,7 +21,7 @@ namespace TwiChaDash.Tests
         static Form host;
         public static readonly string Root = FindRoot();
         public static readonly string Tmp = Path.Combine(Path.GetTempPath(), "twichadash-tests-" + Process.GetCurrentProcess().Id);
-        const string Ports = "translate 18090, youtube 18091, bouyomi 18092, irc 6667";
+        const string Ports = "translate 18090, youtube 18091, bouyomi 18092, irc 6667 (TLS 6697)";
 
         static string FindRoot()
         {
@@ -49,7 +49,7 @@ namespace TwiChaDash.Tests
             ready.Wait();
             host = form[0];
             //スタンドインを起動 (プロセス終了で止める)
-            Start("ngircd", "-n -f " + Path.Combine(Root, "stubs", "ngircd.conf"), 6667);
+            Start("ngircd", "-n -f " + Path.Combine(Root, "stubs", "ngircd.conf"), 6697);
             Start("python3", Path.Combine(Root, "stubs", "translate_server.py") + " --port 18090", 18090);
             Start("python3", Path.Combine(Root, "stubs", "youtube_server.py") + " --port 18091", 18091);
             Start("python3", Path.Combine(Root, "stubs", "bouyomi_server.py") + " --port 18092 --log " + Path.Combine(Tmp, "bouyomi.log"), 18092);
@@ -69,11 +69,11 @@ namespace TwiChaDash.Tests
             for (int i = 0; i < 100 && !Open(port); i++) Thread.Sleep(100);
         }
 
-        public static bool Open(int port)
+        public static bool Open(int port, string host = "127.0.0.1")
         {
             try
             {
-                using (new TcpClient("127.0.0.1", port)) return true;
+                using (new TcpClient(host, port)) return true;
             }
             catch (SocketException)
             {

@@ -31,6 +31,7 @@ namespace TwiChaDash.Tests
             Assert.Matches(@"\[YouTube\] Alice.*hello\nこんにちは", H.Rows(f)[0]);
             Assert.Matches(@"\[Twitch\] Bob.*こんにちは\nhello", H.Rows(f)[1]);
             Assert.Contains("MCV: 読めないデータ", H.Log(f));
+            Assert.False(H.Open(18093, "127.0.0.2")); //127.0.0.1 だけで待つ
             H.Set(f, "InputText1", "thanks from mcv");
             H.Click(f, "GoSendTextOriginal_Click");
             Assert.Contains("{\"Comment\":\"thanks from mcv\"}", p.StandardOutput.ReadToEnd());
@@ -60,6 +61,7 @@ namespace TwiChaDash.Tests
             Assert.True(H.Wait(() => H.F<TextBox>(f, "InputText1").Text == "good night"));
             Assert.True(H.Wait(() => H.F<TextBox>(f, "InputText2").Text == "おやすみ"));
             Assert.Contains("音声入力: 接続しました", H.Log(f));
+            Assert.False(H.Open(18094, "127.0.0.2"));
             H.Close(f);
         }
 

@@ -90,7 +90,7 @@ namespace TwiChaDash.Tests
                 s.ChangeAPIKey_Google = "standin";
                 s.NoTranslate_withHiragana = false;
                 s.twitchJoinCh = "teststream";
-                s.twitchServer = "127.0.0.1";
+                s.twitchServer = "localhost";
                 s.twitchUser = "streamer";
             });
             H.Click(f, "IRCLogin_Click");

@@ -143,7 +143,7 @@ namespace TwiChaDash.Tests
             File.WriteAllText(bad, "def main(:\n");
             var f = Open(s =>
             {
-                s.twitchServer = "127.0.0.1";
+                s.twitchServer = "localhost";
                 s.twitchUser = "streamer";
                 s.twitchPassword = "oauth:standin";
                 s.twitchJoinCh = "appstream";

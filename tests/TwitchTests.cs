@@ -10,7 +10,7 @@ namespace TwiChaDash.Tests
         {
             var f = H.Open(s =>
             {
-                s.twitchServer = "127.0.0.1";
+                s.twitchServer = "localhost";
                 s.twitchUser = "streamer";
                 s.twitchPassword = password;
                 s.twitchJoinCh = "#teststream";

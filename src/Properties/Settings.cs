@@ -23,7 +23,7 @@ namespace TwiChaDash.Properties
         [UserScopedSetting, DefaultSettingValue("1500")] public int MaxViewLine { get { return (int)this["MaxViewLine"]; } set { this["MaxViewLine"] = value; } }
         [UserScopedSetting, DefaultSettingValue("50012")] public int WebSocketPort { get { return (int)this["WebSocketPort"]; } set { this["WebSocketPort"] = value; } }
         [UserScopedSetting, DefaultSettingValue("51200")] public int mcvPort { get { return (int)this["mcvPort"]; } set { this["mcvPort"] = value; } }
-        [UserScopedSetting, DefaultSettingValue("6667")] public int twitchPort { get { return (int)this["twitchPort"]; } set { this["twitchPort"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("6697")] public int twitchPort { get { return (int)this["twitchPort"]; } set { this["twitchPort"] = value; } }
         [UserScopedSetting, DefaultSettingValue("True")] public bool ChatAutoScroll { get { return (bool)this["ChatAutoScroll"]; } set { this["ChatAutoScroll"] = value; } }
         [UserScopedSetting, DefaultSettingValue("True")] public bool ReverseTranslation { get { return (bool)this["ReverseTranslation"]; } set { this["ReverseTranslation"] = value; } }
         [UserScopedSetting, DefaultSettingValue("True")] public bool ActiveLangUpdate { get { return (bool)this["ActiveLangUpdate"]; } set { this["ActiveLangUpdate"] = value; } }

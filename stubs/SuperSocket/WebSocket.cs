@@ -55,9 +55,9 @@ namespace SuperSocket.WebSocket
         internal void RaiseMessage(WebSocketSession s, string m) { NewMessageReceived?.Invoke(s, m); }
         internal void RaiseClosed(WebSocketSession s, CloseReason r) { SessionClosed?.Invoke(s, r); }
 
-        public bool Setup(int port)
+        public bool Setup(string ip, int port)
         {
-            inner = new WebSocketSharp.Server.WebSocketServer(IPAddress.Loopback, port);
+            inner = new WebSocketSharp.Server.WebSocketServer(IPAddress.Parse(ip), port);
             inner.Log.Output = (d, f) => { };
             inner.AddWebSocketService<Behavior>("/", b => b.server = this);
             return true;

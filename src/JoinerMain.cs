@@ -1555,18 +1555,19 @@ namespace TwiChaDash
                 },
             };
             var svc = youtubeService;
+            string me = YoutubeUserName.Text;
             ThreadPool.QueueUserWorkItem(_ =>
             {
                 try
                 {
                     svc.LiveChatMessages.Insert(msg, "snippet").Execute();
+                    AddOwnLine("YouTube", me, text);
                 }
                 catch (Exception ex)
                 {
                     SetStatus("YouTube: 送信できません: " + ex.Message);
                 }
             });
-            AddOwnLine("YouTube", YoutubeUserName.Text, text);
         }
 
         //投稿用のログイン (OAuth)

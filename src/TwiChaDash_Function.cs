@@ -150,7 +150,7 @@ namespace TwiChaDash
                     break;
                 case 2:
                     req = languages ? new HttpRequestMessage(HttpMethod.Get, S.DeepLTransUrl + "/languages?type=target")
-                        : Post(S.DeepLTransUrl + "/translate", Form("text", text, "target_lang", target.ToUpperInvariant(), "source_lang", source.ToUpperInvariant()));
+                        : Post(S.DeepLTransUrl + "/translate", Form("text", text, "target_lang", target.ToUpperInvariant(), "source_lang", source.Split('-')[0].ToUpperInvariant()));
                     req.Headers.TryAddWithoutValidation("Authorization", "DeepL-Auth-Key " + key);
                     break;
                 case 3:

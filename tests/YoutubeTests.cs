@@ -74,6 +74,11 @@ namespace TwiChaDash.Tests
             if (Directory.Exists(Path.Combine(data, "YoutubeToken"))) Directory.Delete(Path.Combine(data, "YoutubeToken"), true);
             H.Click(f, "IRCLogin_Click");
             Assert.True(H.Wait(() => JoinerMain.YoutubeConnected));
+            //ログイン前の投稿は断られ、送った行としては出ない
+            H.Set(f, "InputText1", "before sign-in");
+            H.Click(f, "GoSendTextOriginal_Click");
+            Assert.True(H.Wait(() => H.Status(f).Contains("送信できません")));
+            Assert.DoesNotContain(H.Rows(f), r => r.Contains("before sign-in"));
             H.Click(f, "YoutubeAuth_Click");
             Assert.True(H.Wait(() => H.Status(f).Contains("ログインしました"), 20000), H.Status(f));
             H.Set(f, "InputText1", "reply from the streamer");

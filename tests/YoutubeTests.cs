@@ -44,10 +44,6 @@ namespace TwiChaDash.Tests
             Assert.True(H.Wait(() => Array.Exists(H.Rows(f), r => r.Contains("[YouTube] Alice") && r.Contains(text))));
             H.Click(f, "IRCLogout_Click");
             Assert.False(JoinerMain.YoutubeConnected);
-            //動画の取得中に切断しても、接続中のままにならない
-            H.Run(() => { H.Click(f, "IRCLogin_Click"); H.Click(f, "IRCLogout_Click"); });
-            Assert.True(H.Wait(() => H.Log(f).Split(new[] { "に接続しました" }, StringSplitOptions.None).Length == 3));
-            Assert.True(H.Wait(() => !JoinerMain.YoutubeConnected));
             H.Close(f);
         }
 

@@ -188,7 +188,8 @@ namespace TwiChaDash.Tests
                 catch (Exception) { }
             }) { IsBackground = true }.Start();
             Send("PASS oauth:standin", "NICK " + nick, "USER " + nick + " 0 * :" + nick, "JOIN #" + channel);
-            Assert.True(H.Wait(() => Has(" 366 ")), "viewer did not join");
+            //配信者 (streamer) の JOIN も届いてから (ngircd は JOIN を1秒ほど遅らせる)
+            Assert.True(H.Wait(() => Has(" 366 ") && Has("streamer")), "viewer did not join, or the streamer is not in the channel");
         }
 
         public void Send(params string[] lines)

@@ -31,8 +31,11 @@ namespace TwiChaDash.Tests
             using (var v1 = new Viewer("alice", "teststream"))
             using (var v2 = new Viewer("bob", "teststream"))
             {
+                //視聴者の間の順は ngircd が決めるので1つずつ
                 v1.Send("PRIVMSG #teststream :hello everyone");
+                Assert.True(H.Wait(() => H.Rows(f).Length == 1));
                 v2.Send("PRIVMSG #teststream :こんにちは");
+                Assert.True(H.Wait(() => H.Rows(f).Length == 2));
                 v1.Send("PRIVMSG #teststream :!dice");
                 Assert.True(H.Wait(() => H.Rows(f).Length == 3));
                 var rows = H.Rows(f);

@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-# Stand-in for the Google, Microsoft, DeepL, AWS and Watson translation APIs (DESIGN.md §4), for tests
+# Stand-in for the Google, Microsoft, DeepL, AWS and Watson translation APIs, for tests
 # and trial runs. Translates word by word with translate_words.tsv; prints one line per request.
 import argparse, base64, json, os, re
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer

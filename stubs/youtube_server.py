@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Stand-in for the YouTube Data API v3 (videos, search, liveChat/messages) and Google's OAuth
-# sign-in pages (DESIGN.md §5), for tests and trial runs. A viewer posts with POST /viewer.
+# sign-in pages, for tests and trial runs. A viewer posts with POST /viewer.
 import argparse, base64, gzip, hashlib, hmac, json, secrets, threading, time
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlsplit, parse_qs, urlencode

@@ -21,7 +21,6 @@ namespace TwiChaDash.Tests
         static Form host;
         public static readonly string Root = FindRoot();
         public static readonly string Tmp = Path.Combine(Path.GetTempPath(), "twichadash-tests-" + Process.GetCurrentProcess().Id);
-        const string Ports = "translate 18090, youtube 18091, bouyomi 18092, irc 6667 (TLS 6697)";
 
         static string FindRoot()
         {

@@ -1310,7 +1310,7 @@ namespace TwiChaDash
                 int engine = cb_SelectEngine2.SelectedIndex;
                 var s = Properties.Settings.Default;
                 string s1 = s.LangList1, s2 = s.LangList2;
-                var list = engine >= 0 && engine < 5 ? cls_Function.LangKeyList(engine).ToList() : new List<string>();
+                var list = engine >= 0 && engine < TwiChaDash_Function.EngineNames.Length ? cls_Function.LangKeyList(engine).ToList() : new List<string>();
                 if (list.Count == 0) list = new[] { s1, s2 }.Where(x => x != "").Distinct().ToList();
                 if (OldLangSelect != engine || !list.SequenceEqual(oldLangList))
                 {
@@ -1351,7 +1351,7 @@ namespace TwiChaDash
             if (!isLoaded) return;
             SaveSettings();
             int engine = cb_SelectEngine2.SelectedIndex;
-            if (engine >= 0 && engine < 5 && cls_Function.LangKeyList(engine).Count == 0)
+            if (engine >= 0 && engine < TwiChaDash_Function.EngineNames.Length && cls_Function.LangKeyList(engine).Count == 0)
                 ThreadPool.QueueUserWorkItem(_ => cls_Function.LoadLangList(engine));
             else UpdateLangList();
         }
@@ -1438,7 +1438,7 @@ namespace TwiChaDash
                 TransCountChar.Text = cls_Function.CharCount.Sum().ToString("#,0");
                 var pts = APIChart.Series[0].Points;
                 pts.Clear();
-                for (int i = 0; i < 5; i++) pts.AddXY(TwiChaDash_Function.EngineNames[i], cls_Function.CharCount[i]);
+                for (int i = 0; i < TwiChaDash_Function.EngineNames.Length; i++) pts.AddXY(TwiChaDash_Function.EngineNames[i], cls_Function.CharCount[i]);
             }
             finally
             {

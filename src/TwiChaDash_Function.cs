@@ -25,8 +25,8 @@ namespace TwiChaDash
         private bool bouyomiErrorLogged = false;
 
         //エンジンごとのリクエスト数と文字数 (LockObj_Count で保護)
-        public long[] RequestCount = new long[5];
-        public long[] CharCount = new long[5];
+        public long[] RequestCount = new long[EngineNames.Length];
+        public long[] CharCount = new long[EngineNames.Length];
 
         public TwiChaDash_Function(JoinerMain form)
         {
@@ -88,7 +88,7 @@ namespace TwiChaDash
         public string Translate(int engine, string text, string target, string source, out string detected)
         {
             detected = "";
-            if (engine < 0 || engine > 4) return text; //翻訳しない
+            if (engine < 0 || engine >= EngineNames.Length) return text; //翻訳しない
             try
             {
                 JToken j = Request(engine, false, text, target, source);
@@ -239,7 +239,7 @@ namespace TwiChaDash
 
         public void LoadAllLangList()
         {
-            for (int i = 0; i < 5; i++) LoadLangList(i, false);
+            for (int i = 0; i < EngineNames.Length; i++) LoadLangList(i, false);
         }
 
         /// <summary>

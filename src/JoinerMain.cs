@@ -1111,7 +1111,7 @@ namespace TwiChaDash
         private void SelectFont_Click(object sender, EventArgs e)
         {
             var menu = (ContextMenuStrip)((ToolStripItem)sender).Owner;
-            Control c = menu == ListMenu ? ChatLog : menu == ListItem ? (Control)ChatData : (Control)menu.Tag;
+            Control c = menu == ListMenu ? ChatLog : menu == ListItem ? ChatData : (Control)menu.Tag;
             if (c == null) return;
             fontDialog1.Font = c.Font;
             if (fontDialog1.ShowDialog(this) != DialogResult.OK) return;

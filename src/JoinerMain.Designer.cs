@@ -559,7 +559,7 @@ namespace TwiChaDash
             resources.ApplyResources(this.mnu_ALLViewMode, "mnu_ALLViewMode");
             this.mnu_ALLViewMode.CheckOnClick = true;
             this.mnu_ALLViewMode.Name = "mnu_ALLViewMode";
-            this.mnu_ALLViewMode.CheckedChanged += new System.EventHandler(this.mnu_AlｌViewMode_Click);
+            this.mnu_ALLViewMode.CheckedChanged += new System.EventHandler(this.mnu_AllViewMode_Click);
             // 
             // mnu_ViewOnlyMode
             // 

@@ -1042,7 +1042,7 @@ namespace TwiChaDash
             DisplayedOriginalText_CheckedChanged(sender, e);
         }
 
-        private void mnu_AlｌViewMode_Click(object sender, EventArgs e)
+        private void mnu_AllViewMode_Click(object sender, EventArgs e)
         {
             DisplayedOriginalText_CheckedChanged(sender, e);
         }
